@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Both trigger handlers are empty; Unity's exit message is OnTriggerExit, so OnTriggerLeave is
-/// never called by the engine.
+/// Both trigger handlers are empty; the engine calls them when a collider enters or leaves the
+/// trigger.
 /// </summary>
 public class OnEnterAction : MonoBehaviour {
 
@@ -10,7 +10,7 @@ public class OnEnterAction : MonoBehaviour {
 
 	}
 
-	void OnTriggerLeave(Collider other) {
+	void OnTriggerExit(Collider other) {
 
 	}
 }

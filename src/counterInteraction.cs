@@ -56,7 +56,7 @@ public class counterInteraction : MonoBehaviour {
 			break;		
 		// Any ActiveCam value other than 0 or 1 falls through the switch and clicks do nothing.
 		case 1:
-			Debug.Log("Trash Camera Deactivated");
+			Debug.Log("Counter Camera Deactivated");
 			
 			if(ActiveCam == 1) {
 				ActiveCam = 0;

@@ -52,7 +52,7 @@ public class exitdoorInteraction : MonoBehaviour {
 			break;		
 		// Values other than 0 and 1 match no case, so the click is ignored.
 		case 1:
-			Debug.Log("Sink Camera Deactivated");
+			Debug.Log("Exit Camera Deactivated");
 			
 			if(ActiveCam == 1) {
 				ActiveCam = 0;

@@ -31,7 +31,7 @@ public class fridge2Interaction : MonoBehaviour {
 	void OnMouseDown() {
 		switch(ActiveCam) {
 		case 0:
-			Debug.Log("fridge2 Camera Deactivated");
+			Debug.Log("Main Camera Deactivated");
 			
 			if(ActiveCam == 0) {
 				ActiveCam = 1;

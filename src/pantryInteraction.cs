@@ -31,7 +31,7 @@ public class pantryInteraction : MonoBehaviour {
 	void OnMouseDown() {
 		switch(ActiveCam) {
 		case 0:
-			Debug.Log("pantry Camera Deactivated");
+			Debug.Log("Main Camera Deactivated");
 			
 			if(ActiveCam == 0) {
 				ActiveCam = 1;

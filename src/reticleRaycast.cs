@@ -58,13 +58,13 @@ public class reticleRaycast : MonoBehaviour {
 	   
 		//set all the cameras to false
 		SinkCamera.enabled = false;
-		// The main camera and ExitCamera are left as they are; only these close-ups start off.
 		TrashCamera.enabled = false;
 		CounterCamera.enabled = false;
 		PantryCamera.enabled = false;
 		StoveCamera.enabled = false;
 		FridgeCamera.enabled = false;
 		FreezerCamera.enabled = false;
+		ExitCamera.enabled = false;
 
 		//update progress to begin the game
 		storyProgress = 0;
