@@ -83,7 +83,7 @@ public class Kitchen {
 		egg.AddComponent<Renderer>();
 		egg.AddComponent<Collider>();
 		egg.tag = "egg_Interact";
-		egg.AddComponent<EggInteraction>();
+		egg.AddComponent<eggInteraction>();
 
 		kitchen.Make("ProgressTracker", null).AddComponent<ProgressTracker>();
 		return kitchen;

@@ -40,8 +40,8 @@ public class counterInteraction : MonoBehaviour {
 			if(ActiveCam == 0) {
 				ActiveCam = 1;
 				
-				//count changes whether the camera is on or off.
-				mainCamera.enabled = !mainCamera.enabled;
+				//turn the main camera off
+				mainCamera.enabled = false;
 				counterCamera.enabled = true;
 				
 				//remove the model from the camera
@@ -61,8 +61,8 @@ public class counterInteraction : MonoBehaviour {
 			if(ActiveCam == 1) {
 				ActiveCam = 0;
 				
-				//count changes whether the camera is on or off.
-				counterCamera.enabled = !counterCamera.enabled;
+				//turn the close-up camera off
+				counterCamera.enabled = false;
 				mainCamera.enabled = true;
 				
 				//remove the model from the camera

@@ -1,10 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Only hides the renderer, so the egg's collider stays and it can still be clicked or hit by
-/// raycasts.
+/// Hides the egg and turns its collider off, so it can no longer be clicked or hit by raycasts.
 /// </summary>
-public class EggInteraction : MonoBehaviour {
+public class eggInteraction : MonoBehaviour {
 	public int storyProgress;
 
 	// Use this for initialization
@@ -17,5 +16,6 @@ public class EggInteraction : MonoBehaviour {
 	void OnMouseDown() {
 		//remove the egg from the world
 		renderer.enabled = false;
+		collider.enabled = false;
 	}
 }

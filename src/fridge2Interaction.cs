@@ -36,8 +36,8 @@ public class fridge2Interaction : MonoBehaviour {
 			if(ActiveCam == 0) {
 				ActiveCam = 1;
 				
-				//count changes whether the camera is on or off.
-				mainCamera.enabled = !mainCamera.enabled;
+				//turn the main camera off
+				mainCamera.enabled = false;
 				fridge2Camera.enabled = true;
 				
 				//remove the model from the camera
@@ -57,8 +57,8 @@ public class fridge2Interaction : MonoBehaviour {
 			if(ActiveCam == 1) {
 				ActiveCam = 0;
 				
-				//count changes whether the camera is on or off.
-				fridge2Camera.enabled = !fridge2Camera.enabled;
+				//turn the close-up camera off
+				fridge2Camera.enabled = false;
 				mainCamera.enabled = true;
 				
 				//remove the model from the camera

@@ -36,8 +36,8 @@ public class pantryInteraction : MonoBehaviour {
 			if(ActiveCam == 0) {
 				ActiveCam = 1;
 				
-				//count changes whether the camera is on or off.
-				mainCamera.enabled = !mainCamera.enabled;
+				//turn the main camera off
+				mainCamera.enabled = false;
 				pantryCamera.enabled = true;
 				
 				//remove the model from the camera
@@ -57,8 +57,8 @@ public class pantryInteraction : MonoBehaviour {
 			if(ActiveCam == 1) {
 				ActiveCam = 0;
 				
-				//count changes whether the camera is on or off.
-				pantryCamera.enabled = !pantryCamera.enabled;
+				//turn the close-up camera off
+				pantryCamera.enabled = false;
 				mainCamera.enabled = true;
 				
 				//remove the model from the camera

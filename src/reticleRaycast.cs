@@ -21,8 +21,7 @@ public class reticleRaycast : MonoBehaviour {
 	public int storyProgress;
 	
 	/// <summary>
-	/// Read once when the object is created, so a later resolution change leaves the crosshair off
-	/// centre.
+	/// Read again in each OnGUI, so the crosshair stays centred when the resolution changes.
 	/// </summary>
 	private float horizRatio = Screen.width;
 	private float vertRatio = Screen.height;
@@ -77,6 +76,8 @@ public class reticleRaycast : MonoBehaviour {
 	}
 	
 	void OnGUI() {
+		horizRatio = Screen.width;
+		vertRatio = Screen.height;
 		if(toggleStandardCrosshair == false) {		
 			// Subtracting 16 from the centre of a 32 by 32 rect centres it; on 1920x1080 it is
 			// drawn at 944, 524.
@@ -143,7 +144,7 @@ public class reticleRaycast : MonoBehaviour {
 
 
 	/// <summary>
-	/// Empty; nothing calls it and the egg click is handled in EggInteraction.
+	/// Empty; nothing calls it and the egg click is handled in the eggInteraction class.
 	/// </summary>
 	void eggInteraction() {
 

@@ -35,8 +35,8 @@ public class sinkInteraction : MonoBehaviour {
 			if(ActiveCam == 0) {
 				ActiveCam = 1;
 				
-				//count changes whether the camera is on or off.
-				mainCamera.enabled = !mainCamera.enabled;
+				//turn the main camera off
+				mainCamera.enabled = false;
 				sinkCamera.enabled = true;
 				
 				//remove the model from the camera
@@ -59,8 +59,8 @@ public class sinkInteraction : MonoBehaviour {
 			if(ActiveCam == 1) {
 				ActiveCam = 0;
 				
-				//count changes whether the camera is on or off.
-				sinkCamera.enabled = !sinkCamera.enabled;
+				//turn the close-up camera off
+				sinkCamera.enabled = false;
 				mainCamera.enabled = true;
 				
 				//remove the model from the camera

@@ -36,8 +36,8 @@ public class trashInteraction : MonoBehaviour {
 			if(ActiveCam == 0) {
 				ActiveCam = 1;
 				
-				//count changes whether the camera is on or off.
-				mainCamera.enabled = !mainCamera.enabled;
+				//turn the main camera off
+				mainCamera.enabled = false;
 				TrashCamera.enabled = true;
 				
 				//remove the model from the camera
@@ -57,8 +57,8 @@ public class trashInteraction : MonoBehaviour {
 			if(ActiveCam == 1) {
 				ActiveCam = 0;
 				
-				//count changes whether the camera is on or off.
-				TrashCamera.enabled = !TrashCamera.enabled;
+				//turn the close-up camera off
+				TrashCamera.enabled = false;
 				mainCamera.enabled = true;
 				
 				//remove the model from the camera

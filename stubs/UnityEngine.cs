@@ -23,6 +23,7 @@ namespace UnityEngine {
 		public Transform transform { get { return gameObject.transform; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public Camera camera { get { return gameObject.camera; } }
+		public Collider collider { get { return GetComponent<Collider>(); } }
 
 		public override string name {
 			get { return gameObject.name; }
@@ -132,6 +133,7 @@ namespace UnityEngine {
 
 	// A sphere of this radius around its object's position.
 	public class Collider : Component {
+		public bool enabled = true;
 		public float radius = .5f;
 	}
 
@@ -144,14 +146,14 @@ namespace UnityEngine {
 	}
 
 	public static class Physics {
-		// The nearest collider of an active object that the ray passes through; one that the ray
-		// starts inside is not hit.
+		// The nearest enabled collider of an active object that the ray passes through; one that the
+		// ray starts inside is not hit.
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) {
 			hitInfo = new RaycastHit();
 			float nearest = float.PositiveInfinity;
 			foreach(GameObject candidate in GameObject.scene) {
 				Collider collider = candidate.GetComponent<Collider>();
-				if(collider == null || !candidate.activeInHierarchy) {
+				if(collider == null || !collider.enabled || !candidate.activeInHierarchy) {
 					continue;
 				}
 				Vector3 toCentre = candidate.transform.position - ray.origin;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +16,11 @@ public class KitchenTests {
 
 	static Camera CameraOf(string name) {
 		return GameObject.Find(name).camera;
+	}
+
+	// This file's path when it was built.
+	static string ThisFile([CallerFilePath] string path = null) {
+		return path;
 	}
 
 	// What the command prints during its frame, the GUI lines among it.
@@ -67,6 +73,9 @@ public class KitchenTests {
 	public void EggClickHidesIt() {
 		kitchen.Command("click eggPrefab");
 		Assert.False(GameObject.Find("eggPrefab").renderer.enabled);
+		// The editor attaches a script only when its file is named as its class.
+		string script = GameObject.Find("eggPrefab").GetComponent<MonoBehaviour>().GetType().Name + ".cs";
+		Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "src", script)), script);
 	}
 
 	[Fact]
