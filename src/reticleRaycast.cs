@@ -23,8 +23,8 @@ public class reticleRaycast : MonoBehaviour {
 	/// <summary>
 	/// Read again in each OnGUI, so the crosshair stays centred when the resolution changes.
 	/// </summary>
-	private float horizRatio = Screen.width;
-	private float vertRatio = Screen.height;
+	private float screenWidth = Screen.width;
+	private float screenHeight = Screen.height;
 
 	//====In game timer======
 	public float timer = 300.0f;
@@ -76,16 +76,16 @@ public class reticleRaycast : MonoBehaviour {
 	}
 	
 	void OnGUI() {
-		horizRatio = Screen.width;
-		vertRatio = Screen.height;
+		screenWidth = Screen.width;
+		screenHeight = Screen.height;
 		if(toggleStandardCrosshair == false) {		
 			// Subtracting 16 from the centre of a 32 by 32 rect centres it; on 1920x1080 it is
 			// drawn at 944, 524.
-			GUI.DrawTexture(new Rect(horizRatio/2-16,vertRatio/2-16,32,32), crosshairInteract);
+			GUI.DrawTexture(new Rect(screenWidth/2-16,screenHeight/2-16,32,32), crosshairInteract);
 		}
 	
 		if(toggleStandardCrosshair == true) {
-			GUI.DrawTexture(new Rect(horizRatio/2-16,vertRatio/2-16,32,32), crosshairStandard);
+			GUI.DrawTexture(new Rect(screenWidth/2-16,screenHeight/2-16,32,32), crosshairStandard);
 		}
 
 
